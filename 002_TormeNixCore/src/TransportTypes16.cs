@@ -1,0 +1,12 @@
+using System;
+
+namespace TormeNix.Core.Transport
+{
+	/// <summary>
+	/// Data transport class for sending class metadata parameters.
+	/// </summary>
+	[Serializable]
+	public class ClassDto
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class AttemptToUseSettingsProxy : BaseRankingMessage
+    {
+        public AttemptToUseSettingsProxy() : base(RankingMessageSeverity.Info) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class ErrorEmptyProxyAddressMessage : BaseRankingMessage
+    {
+        public ErrorEmptyProxyAddressMessage() : base(RankingMessageSeverity.Warning) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class ErrorGettingRequestMessage : BaseRankingMessage
+    {
+        public ErrorGettingRequestMessage() : base(RankingMessageSeverity.Error) { }
+    }
+}

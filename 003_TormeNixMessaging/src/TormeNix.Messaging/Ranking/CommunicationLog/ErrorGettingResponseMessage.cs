@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class ErrorGettingResponseMessage : BaseRankingMessage
+    {
+        public ErrorGettingResponseMessage() : base(RankingMessageSeverity.Error) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class ErrorPuttingRequestDataMessage : BaseRankingMessage
+    {
+        public ErrorPuttingRequestDataMessage() : base(RankingMessageSeverity.Error) { }
+    }
+}

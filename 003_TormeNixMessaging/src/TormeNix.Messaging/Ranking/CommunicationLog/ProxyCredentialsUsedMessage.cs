@@ -1,0 +1,7 @@
+namespace TormeNix.Messaging.Ranking.CommunicationLog
+{
+    public class ProxyCredentialsUsedMessage : BaseRankingMessage
+    {
+        public ProxyCredentialsUsedMessage() : base(RankingMessageSeverity.Info) { }
+    }
+}

@@ -1,0 +1,12 @@
+using TormeNix.Core.Domain.Mappings;
+
+namespace TormeNix.Server.Services.ApplicationHost
+{
+    public class AppHostBootStrapper
+    {
+        public static void Cofigure()
+        {
+            CoreMapper.Configure();
+        }
+    }
+}
