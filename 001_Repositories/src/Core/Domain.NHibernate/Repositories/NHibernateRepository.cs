@@ -19,6 +19,14 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories
             get { return mSessionFactory.GetCurrentSession(); }
         }
 
+        /// <summary>
+        /// The first entity that meets the condition, or null.
+        /// </summary>
+        protected T GetBy(System.Linq.Expressions.Expression<System.Func<T, bool>> condition)
+        {
+            return CurrentSession.QueryOver<T>().Where(condition).Take(1).SingleOrDefault();
+        }
+
         #region IRepository Members
 
         public virtual T GetById(TId id)

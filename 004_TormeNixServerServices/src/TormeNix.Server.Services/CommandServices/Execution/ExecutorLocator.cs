@@ -3,7 +3,7 @@ namespace TormeNix.Server.Services.CommandServices.Execution {
     using System.Linq;
     using System.Reflection;
     using Core.Transport.Commands.Request;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     public class ExecutorLocator {
         public static ICommandExecutor Locate(BaseCommand command) {

@@ -33,6 +33,24 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Campaigns
             return GetAll().Select(Mapper.Map<Campaign, CampaignDto>).ToArray();
         }
 
+
+        public Campaign GetByName(string name)
+        {
+            return GetBy(x => x.Name == name);
+        }
+
+        public void UpdateName(int id, string name)
+        {
+            var foundCampaign = GetByName(name);
+            if (foundCampaign != null)
+            {
+                throw new CampaignWithSameNameAlreadyExistsErrorException(name);
+            }
+            var campaign = GetById(id);
+            campaign.Name = name;
+            Update(campaign);
+        }
+
         #endregion
     }
 }

@@ -10,5 +10,14 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Countries
             : base(sessionFactory)
         {
         }
+
+        #region ICountryRepository Members
+
+        public Country GetByCode(string code)
+        {
+            return GetBy(x => x.Code == code);
+        }
+
+        #endregion
     }
 }

@@ -33,6 +33,24 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Keywords
             return GetAll().Select(Mapper.Map<Keyword, KeywordDto>).ToArray();
         }
 
+
+        public Keyword GetByName(string name)
+        {
+            return GetBy(x => x.Name == name);
+        }
+
+        public void UpdateName(int id, string name)
+        {
+            var foundKeyword = GetByName(name);
+            if (foundKeyword != null)
+            {
+                throw new KeywordWithSameNameAlreadyExistsErrorException(name);
+            }
+            var keyword = GetById(id);
+            keyword.Name = name;
+            Update(keyword);
+        }
+
         #endregion
     }
 }

@@ -45,6 +45,12 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Sites
             Update(site);
         }
 
+
+        public Site GetByUrl(string url)
+        {
+            return GetBy(x => x.Url == url);
+        }
+
         #endregion
     }
 }

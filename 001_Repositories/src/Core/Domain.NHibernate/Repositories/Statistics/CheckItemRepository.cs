@@ -20,6 +20,12 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Statistics
             CurrentSession.CreateQuery("delete CheckItem ci").ExecuteUpdate();
         }
 
+
+        public CheckItem GetBySiteKeywordCountry(int siteId, int keywordId, int countryId)
+        {
+            return GetBy(ci => ci.Site.Id == siteId && ci.Keyword.Id == keywordId && ci.Country.Id == countryId);
+        }
+
         #endregion
     }
 }

@@ -80,6 +80,54 @@ namespace TormeNix.Core.Domain.NHibernate.Repositories.Statistics
             return statReports.ToArray();
         }
 
+
+        public StatHistoryReportDto GetStatReport(int checkItemId, DateTime startDate, DateTime endDate)
+        {
+            var checkItem = CurrentSession.Get<CheckItem>(checkItemId);
+            return new StatHistoryReportDto
+                {
+                    CheckItemId = checkItemId,
+                    SiteUrl = checkItem.Site.Url,
+                    KeywordName = checkItem.Keyword.Name,
+                    Positions = GetStatistics(checkItemId, startDate, endDate).Select(Mapper.Map<Statistic, StatHistoryPositionDto>).ToArray()
+                };
+        }
+
+        public StatHistoryDto[] GetStatHistory(int checkItemId, DateTime startDate, DateTime endDate)
+        {
+            return GetStatistics(checkItemId, startDate, endDate).Select(Mapper.Map<Statistic, StatHistoryDto>).ToArray();
+        }
+
+        public StatHistoryCommentDto[] GetStatHistoryComments(int checkItemId)
+        {
+            return CurrentSession.QueryOver<Statistic>().Where(s => s.CheckItem.Id == checkItemId).OrderBy(s => s.CheckDate).Asc.List()
+                .Select(Mapper.Map<Statistic, StatHistoryCommentDto>).ToArray();
+        }
+
+        public StatisticFullDataDto GetFullFlatStatistics()
+        {
+            return new StatisticFullDataDto
+                {
+                    Statistics = CurrentSession.QueryOver<CheckItem>().List().Select(Mapper.Map<CheckItem, StatisticFlatDto>).ToArray(),
+                    Proxies = CurrentSession.QueryOver<Proxy>().List().Select(Mapper.Map<Proxy, ProxyDto>).ToArray(),
+                    Campaigns = CurrentSession.QueryOver<Campaign>().List().Select(Mapper.Map<Campaign, CampaignDto>).ToArray()
+                };
+        }
+
+        public int GetCheckItemId(int siteId, int keywordId, int countryId)
+        {
+            return CurrentSession.QueryOver<CheckItem>()
+                .Where(ci => ci.Site.Id == siteId && ci.Keyword.Id == keywordId && ci.Country.Id == countryId)
+                .Select(ci => ci.Id).Take(1).SingleOrDefault<int>();
+        }
+
+        private IEnumerable<Statistic> GetStatistics(int checkItemId, DateTime startDate, DateTime endDate)
+        {
+            return CurrentSession.QueryOver<Statistic>()
+                .Where(s => s.CheckItem.Id == checkItemId && s.CheckDate >= startDate && s.CheckDate <= endDate)
+                .OrderBy(s => s.CheckDate).Asc.List();
+        }
+
         #endregion
     }
 }

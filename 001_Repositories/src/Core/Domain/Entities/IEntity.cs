@@ -1,0 +1,7 @@
+namespace TormeNix.Core.Domain.Entities
+{
+    public interface IEntity<TId>
+    {
+        TId Id { get; }
+    }
+}

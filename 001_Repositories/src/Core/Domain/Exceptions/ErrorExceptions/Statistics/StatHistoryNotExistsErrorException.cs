@@ -1,0 +1,10 @@
+namespace TormeNix.Core.Domain.Exceptions.ErrorExceptions.Statistics
+{
+    public class StatHistoryNotExistsErrorException : CoreErrorException
+    {
+        public StatHistoryNotExistsErrorException()
+            : base("Statistic history record does not exist.")
+        {
+        }
+    }
+}

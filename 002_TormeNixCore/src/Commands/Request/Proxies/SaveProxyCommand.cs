@@ -1,0 +1,15 @@
+using System;
+
+namespace TormeNix.Core.Transport.Commands.Request.Proxies
+{
+    [Serializable]
+    public class SaveProxyCommand : BaseCommand
+    {
+        public string Name { get; set; }
+        public string Address { get; set; }
+        public int Port { get; set; }
+        public string Login { get; set; }
+        public string Password { get; set; }
+        public string Description { get; set; }
+    }
+}

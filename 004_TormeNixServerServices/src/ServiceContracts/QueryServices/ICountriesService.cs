@@ -1,0 +1,9 @@
+using TormeNix.Core.Transport.Dto.Countries;
+
+namespace TormeNix.Server.ServiceContracts.QueryServices
+{
+    public interface ICountriesService
+    {
+        CountryDto[] GetAllCountries();
+    }
+}
