@@ -78,7 +78,7 @@ namespace TormeNix.Server.Services.CommandServices
                     message += x.InnerException.Message;
                 }
 
-                responses.Add(new ErrorCommandResponse {CommandId=x.CommandId, Message = message, ExecutionStarted = x.StartTime, ExecutionEnded = x.EndTime});
+                responses.Add(new ErrorCommandResponse {CommandId=x.CommandId, Message = message, ExecutionStarted = x.StartTime, ExecutionEnded = x.EndTime, CommandDetails = x.CommandDetails, ResultDetails = x.ResultDetails});
 
                 response.Success = false;
                 response.Fault = false;
@@ -93,7 +93,7 @@ namespace TormeNix.Server.Services.CommandServices
                     message += x.InnerException.Message;
                 }
 
-                responses.Add(new FaultCommandResponse { CommandId = x.CommandId, Message = message, ExecutionStarted = x.StartTime, ExecutionEnded = x.EndTime });
+                responses.Add(new FaultCommandResponse { CommandId = x.CommandId, Message = message, ExecutionStarted = x.StartTime, ExecutionEnded = x.EndTime, CommandDetails = x.CommandDetails, ResultDetails = x.ResultDetails });
 
                 response.Success = false;
                 response.Fault = true;

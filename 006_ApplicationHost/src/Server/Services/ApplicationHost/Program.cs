@@ -112,7 +112,8 @@ namespace TormeNix.Server.Services.ApplicationHost
                     var arguments = operation.GetParameters().Select(p => p.ParameterType == typeof(IEnumerable<int>)
                         ? query[p.Name].Select(value => int.Parse(value, CultureInfo.InvariantCulture)).ToArray()
                         : Convert.ChangeType((string)query[p.Name], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-                    return Results.Json(operation.Invoke(container.Resolve(contract), arguments));
+                    var result = operation.Invoke(container.Resolve(contract), arguments);
+                    return result == null ? Results.Content("null", "application/json") : Results.Json(result);
                 });
 
             return app;
