@@ -43,10 +43,9 @@ namespace TormeNix.Tests
             return await FlatStatistic(siteUrl);
         }
 
-        private Task<CheckItemDto> CheckItem(int checkItemId)
+        private async Task<CheckItemDto> CheckItem(int checkItemId)
         {
-            return host.Query<StatisticViewDataDto>("/StatisticsService/GetFullStatisticViewData?checkItemId=" + checkItemId)
-                .ContinueWith(viewData => viewData.Result.CheckItem);
+            return (await host.Query<StatisticViewDataDto>("/StatisticsService/GetFullStatisticViewData?checkItemId=" + checkItemId)).CheckItem;
         }
 
         private Task<StatHistoryDto[]> History(int checkItemId, string startDate = "2000-01-01", string endDate = "2100-01-01")
