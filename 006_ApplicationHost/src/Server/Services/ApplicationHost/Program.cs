@@ -61,7 +61,8 @@ namespace TormeNix.Server.Services.ApplicationHost
             containerBuilder.RegisterAssemblyTypes(typeof(CommandService).Assembly)
                 .Where(type => type.Name.EndsWith("Service") || type.Name.EndsWith("Executor")).AsSelf().AsImplementedInterfaces().PropertiesAutowired();
             var container = containerBuilder.Build();
-            ServiceLocator.SetLocatorProvider(() => new AutofacServiceLocator(container));
+            var serviceLocator = new AutofacServiceLocator(container);
+            ServiceLocator.SetLocatorProvider(() => serviceLocator);
 
             // one session per request, bound as the current session of the repositories
             app.Use(async (context, next) =>
