@@ -1,4 +1,5 @@
 namespace TormeNix.Server.Services.CommandServices.Executors.Statistics {
+    using Core.Domain.Exceptions;
     using Core.Domain.Repositories.Campaigns;
     using Core.Domain.Repositories.Countries;
     using Core.Domain.Repositories.Keywords;
@@ -23,6 +24,9 @@ namespace TormeNix.Server.Services.CommandServices.Executors.Statistics {
         public override void Execute() {
             // check item
             var checkItem = CheckItemRepository.GetById(TypedCommand.CheckItemId);
+            if (checkItem == null) {
+                throw new CoreErrorException("Check item does not exist.");
+            }
 
             #region updating check item
 

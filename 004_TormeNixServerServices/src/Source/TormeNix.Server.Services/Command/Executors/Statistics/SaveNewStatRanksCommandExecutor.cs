@@ -1,4 +1,5 @@
 using TormeNix.Core.Domain.Entities.Statistics;
+using TormeNix.Core.Domain.Exceptions;
 using TormeNix.Core.Domain.Repositories.Statistics;
 using TormeNix.Core.Transport.Commands.Request.Statistics;
 using TormeNix.Server.Services.CommandServices.Execution;
@@ -21,6 +22,7 @@ namespace TormeNix.Server.Services.CommandServices.Executors.Statistics
         public override void Execute()
         {
             var checkItem = CheckItemRepository.GetById(TypedCommand.CheckItemId);
+            if (checkItem == null) throw new CoreErrorException("Check item does not exist.");
             var lastStat = checkItem.LastStat;
             Statistic stat;
             if (lastStat != null) {
