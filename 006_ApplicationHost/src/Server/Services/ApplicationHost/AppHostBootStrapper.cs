@@ -4,7 +4,7 @@ namespace TormeNix.Server.Services.ApplicationHost
 {
     public class AppHostBootStrapper
     {
-        public static void Cofigure()
+        public static void Configure()
         {
             CoreMapper.Configure();
         }

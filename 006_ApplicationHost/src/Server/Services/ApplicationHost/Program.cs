@@ -35,7 +35,7 @@ namespace TormeNix.Server.Services.ApplicationHost
 
         public static WebApplication CreateApp(string[] args)
         {
-            AppHostBootStrapper.Cofigure();
+            AppHostBootStrapper.Configure();
 
             var builder = WebApplication.CreateBuilder(args);
             builder.Services.ConfigureHttpJsonOptions(options => options.SerializerOptions.TypeInfoResolver =

@@ -4,9 +4,9 @@ namespace TormeNix.Server.Services.CommandServices.Exceptions.Service {
     public class ServiceException : Exception {
         protected ServiceException(string message, Exception innerException)
             : base(message, innerException) {
-            OccurenceTime = DateTime.Now;
+            OccurrenceTime = DateTime.Now;
         }
 
-        public DateTime OccurenceTime { get; protected set; }
+        public DateTime OccurrenceTime { get; protected set; }
     }
 }
